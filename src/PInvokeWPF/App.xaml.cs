@@ -1,0 +1,6 @@
+using System.Windows;
+
+namespace PInvokeWPF {
+    public partial class App : Application {
+    }
+}
